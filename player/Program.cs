@@ -31,9 +31,11 @@ public static class Program
 		string argument = words.Length > 1 ? words[1] : "";
 		float number;
 		bool numeric = float.TryParse(argument, out number);
-		if (words[0] == "click" && GameObject.Find(argument) != null)
+		string[] send = argument.Split(' ');
+		GameObject target = GameObject.Find(words[0] == "send" ? send[0] : argument);
+		if (words[0] == "click" && target != null)
 		{
-			GameObject.Find(argument).SendMessage("OnMouseDown");
+			target.SendMessage("OnMouseDown");
 			Engine.Frame();
 		}
 		else if (words[0] == "press")
@@ -61,8 +63,7 @@ public static class Program
 		{
 			for (int frames = (int)Math.Round(number / Time.deltaTime); frames > 0; frames--) Engine.Frame();
 		}
-		else if (words[0] == "send" && argument.Split(' ').Length == 2 && GameObject.Find(argument.Split(' ')[0]) != null
-			&& GameObject.Find(argument.Split(' ')[0]).Receive(argument.Split(' ')[1]))
+		else if (words[0] == "send" && send.Length == 2 && target != null && target.SendMessage(send[1]))
 		{
 		}
 		else if (words[0] == "show")

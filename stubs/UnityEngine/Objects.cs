@@ -71,14 +71,9 @@ namespace UnityEngine
 			return components.Find(c => c.GetType().Name == type);
 		}
 
-		// Calls the method of that name, public or private, on every component that has one.
-		public void SendMessage(string methodName)
-		{
-			Receive(methodName);
-		}
-
-		// As SendMessage; says whether any component had the method.
-		public bool Receive(string methodName)
+		// Calls the method of that name, public or private, on every component that has one, and
+		// says whether any had it.
+		public bool SendMessage(string methodName)
 		{
 			bool found = false;
 			foreach (Component component in components.ToArray()) found |= component.Call(methodName);
