@@ -6,7 +6,7 @@ namespace UnityEngine
 {
 	public enum KeyCode { Escape }
 
-	public enum TouchPhase { Began, Moved, Ended }
+	public enum TouchPhase { Moved }
 
 	public struct Touch
 	{
