@@ -49,7 +49,7 @@ public class JobTests : GameTest
 		Start("total=1", "autoLevel=0.25");
 		Do("wait 2");
 		Assert.Equal("1.50", Text("total"));
-		Assert.Equal("1.50", PlayerPrefs.GetString("total"));
+		Assert.Equal("1.50", PlayerPrefs.GetString("total", ""));
 		Assert.Equal("Rate: $0.25/second", Text("RateText"));
 		Assert.Equal("$1.50", Text("TotalText"));
 	}
@@ -73,7 +73,7 @@ public class JobTests : GameTest
 		Start("total=100");
 		Do("press Increase Value Per Click", "wait 0.5", "press Collect Empty Bottles");
 		Assert.Equal("0.05", Text("level"));
-		Assert.Equal("0.05", PlayerPrefs.GetString("butt"));
+		Assert.Equal("0.05", PlayerPrefs.GetString("butt", ""));
 		Assert.Equal(99.5, Money("total"));
 		Do("click circle", "click circle");
 		Assert.Equal(99.56, Money("total"), 4);

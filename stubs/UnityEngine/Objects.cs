@@ -87,7 +87,6 @@ namespace UnityEngine
 		internal bool started;
 		public Transform transform { get { return gameObject.transform; } }
 		public GUIText guiText { get { return gameObject.guiText; } }
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 
 		internal bool Call(string methodName)
 		{

@@ -16,7 +16,6 @@ namespace UnityEngine
 			return values.ContainsKey(key) && int.TryParse(values[key], out value) ? value : defaultValue;
 		}
 		public static void SetInt(string key, int value) { values[key] = value.ToString(); }
-		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return values.ContainsKey(key) ? values[key] : defaultValue; }
 		public static void SetString(string key, string value) { values[key] = value; }
 		public static void DeleteAll() { values.Clear(); }
