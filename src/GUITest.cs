@@ -1021,9 +1021,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 50)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		// From this row on, the colour is set but not included in the purchase condition, so only
-		// the balance check applies.
-		if (GUI.Button(new Rect(0,Screen.height*9f/8f,Screen.width,Screen.height/8f),"Work Construction\nUpgrade to $50.00 per click \n Costs $2K") && currentF>=2000)
+		if (GUI.Button(new Rect(0,Screen.height*9f/8f,Screen.width,Screen.height/8f),"Work Construction\nUpgrade to $50.00 per click \n Costs $2K") && currentF>=2000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "50.00";
 			currentF = currentF - 2000f;
@@ -1033,7 +1031,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 100)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*10f/8f,Screen.width,Screen.height/8f),"Get A Psychology Degree\nUpgrade to $100.00 per click \n Costs $5K") && currentF>=5000)
+		if (GUI.Button(new Rect(0,Screen.height*10f/8f,Screen.width,Screen.height/8f),"Get A Psychology Degree\nUpgrade to $100.00 per click \n Costs $5K") && currentF>=5000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "100";
 			currentF = currentF - 5000f;
@@ -1043,7 +1041,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 200)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*11f/8f,Screen.width,Screen.height/8f),"Buy Iraq\nUpgrade to $200.00 per click \n Costs $10K") && currentF>=10000)
+		if (GUI.Button(new Rect(0,Screen.height*11f/8f,Screen.width,Screen.height/8f),"Buy Iraq\nUpgrade to $200.00 per click \n Costs $10K") && currentF>=10000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "200";
 			currentF = currentF - 10000f;
@@ -1053,7 +1051,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 500)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*12f/8f,Screen.width,Screen.height/8f),"Get A Science Degree\nUpgrade to $500.00 per click \n Costs $20K") && currentF>=20000)
+		if (GUI.Button(new Rect(0,Screen.height*12f/8f,Screen.width,Screen.height/8f),"Get A Science Degree\nUpgrade to $500.00 per click \n Costs $20K") && currentF>=20000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "500";
 			currentF = currentF - 20000f;
@@ -1063,7 +1061,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 1000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*13f/8f,Screen.width,Screen.height/8f),"Sell Your Organs\nUpgrade to $1K per click \n Costs $50K") && currentF>=50000)
+		if (GUI.Button(new Rect(0,Screen.height*13f/8f,Screen.width,Screen.height/8f),"Sell Your Organs\nUpgrade to $1K per click \n Costs $50K") && currentF>=50000 && GUI.backgroundColor == Color.green)
 		{
 			// From here on, the label uses suffixed text such as "1K". The switch above converts
 			// it back to a number on the next draw.
@@ -1075,7 +1073,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 2000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*14f/8f,Screen.width,Screen.height/8f),"Buy Yahoo\nUpgrade to $2K per click \n Costs $100K") && currentF>=100000)
+		if (GUI.Button(new Rect(0,Screen.height*14f/8f,Screen.width,Screen.height/8f),"Buy Yahoo\nUpgrade to $2K per click \n Costs $100K") && currentF>=100000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "2K";
 			currentF = currentF - 100000f;
@@ -1085,7 +1083,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 5000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*15f/8f,Screen.width,Screen.height/8f),"Get a Marketing Degree\nUpgrade to $5K per click \n Costs $200K") && currentF>=200000)
+		if (GUI.Button(new Rect(0,Screen.height*15f/8f,Screen.width,Screen.height/8f),"Get a Marketing Degree\nUpgrade to $5K per click \n Costs $200K") && currentF>=200000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "5K";
 			currentF = currentF - 200000f;
@@ -1095,7 +1093,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 10000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*16f/8f,Screen.width,Screen.height/8f),"Get A Tech Degree\nUpgrade to $10K per click \n Costs $500K") && currentF>=500000)
+		if (GUI.Button(new Rect(0,Screen.height*16f/8f,Screen.width,Screen.height/8f),"Get A Tech Degree\nUpgrade to $10K per click \n Costs $500K") && currentF>=500000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "10K";
 			currentF = currentF - 500000f;
@@ -1105,7 +1103,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 20000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*17f/8f,Screen.width,Screen.height/8f),"Get A Finance Degree\nUpgrade to $20K per click \n Costs $1M") && currentF>=1000000)
+		if (GUI.Button(new Rect(0,Screen.height*17f/8f,Screen.width,Screen.height/8f),"Get A Finance Degree\nUpgrade to $20K per click \n Costs $1M") && currentF>=1000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "20K";
 			currentF = currentF - 1000000f;
@@ -1115,7 +1113,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 50000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*18f/8f,Screen.width,Screen.height/8f),"Rob Bill Gates\nUpgrade to $50K per click \n Costs $2M") && currentF>=2000000)
+		if (GUI.Button(new Rect(0,Screen.height*18f/8f,Screen.width,Screen.height/8f),"Rob Bill Gates\nUpgrade to $50K per click \n Costs $2M") && currentF>=2000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "50K";
 			currentF = currentF - 2000000f;
@@ -1125,7 +1123,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 100000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*19f/8f,Screen.width,Screen.height/8f),"Forge A Paternal Test From Gates\nUpgrade to $100K per click \n Costs $5M") && currentF>=5000000)
+		if (GUI.Button(new Rect(0,Screen.height*19f/8f,Screen.width,Screen.height/8f),"Forge A Paternal Test From Gates\nUpgrade to $100K per click \n Costs $5M") && currentF>=5000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "100K";
 			currentF = currentF - 5000000f;
@@ -1135,7 +1133,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 200000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*20f/8f,Screen.width,Screen.height/8f),"Go To Medical School\nUpgrade to $200K per click \n Costs $10M") && currentF>=10000000)
+		if (GUI.Button(new Rect(0,Screen.height*20f/8f,Screen.width,Screen.height/8f),"Go To Medical School\nUpgrade to $200K per click \n Costs $10M") && currentF>=10000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "200K";
 			currentF = currentF - 10000000f;
@@ -1145,7 +1143,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 500000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*21f/8f,Screen.width,Screen.height/8f),"Go To Law School\nUpgrade to $500K per click \n Costs $20M") && currentF>=20000000)
+		if (GUI.Button(new Rect(0,Screen.height*21f/8f,Screen.width,Screen.height/8f),"Go To Law School\nUpgrade to $500K per click \n Costs $20M") && currentF>=20000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "500K";
 			currentF = currentF - 20000000f;
@@ -1155,7 +1153,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 1000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*22f/8f,Screen.width,Screen.height/8f),"Buy A Quarry\nUpgrade to $1M per click \n Costs $100M") && currentF>=100000000)
+		if (GUI.Button(new Rect(0,Screen.height*22f/8f,Screen.width,Screen.height/8f),"Buy A Quarry\nUpgrade to $1M per click \n Costs $100M") && currentF>=100000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "1M";
 			currentF = currentF - 100000000f;
@@ -1165,7 +1163,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 2000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*23f/8f,Screen.width,Screen.height/8f),"Buy A Copper Mine\nUpgrade to $2M per click \n Costs $200M") && currentF>=200000000)
+		if (GUI.Button(new Rect(0,Screen.height*23f/8f,Screen.width,Screen.height/8f),"Buy A Copper Mine\nUpgrade to $2M per click \n Costs $200M") && currentF>=200000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "2M";
 			currentF = currentF - 200000000f;
@@ -1175,7 +1173,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 5000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*24f/8f,Screen.width,Screen.height/8f),"Buy An Oil Well\nUpgrade to $5M per click \n Costs $500M") && currentF>=500000000)
+		if (GUI.Button(new Rect(0,Screen.height*24f/8f,Screen.width,Screen.height/8f),"Buy An Oil Well\nUpgrade to $5M per click \n Costs $500M") && currentF>=500000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "5M";
 			currentF = currentF - 500000000f;
@@ -1185,7 +1183,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 10000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*25f/8f,Screen.width,Screen.height/8f),"Buy A Silver Mine\nUpgrade to $10M per click \n Costs $1B") && currentF>=1000000000)
+		if (GUI.Button(new Rect(0,Screen.height*25f/8f,Screen.width,Screen.height/8f),"Buy A Silver Mine\nUpgrade to $10M per click \n Costs $1B") && currentF>=1000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "10M";
 			currentF = currentF - 1000000000f;
@@ -1195,7 +1193,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 20000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*26f/8f,Screen.width,Screen.height/8f),"Buy A Gold Mine\nUpgrade to $20M per click \n Costs $2B") && currentF>=2000000000)
+		if (GUI.Button(new Rect(0,Screen.height*26f/8f,Screen.width,Screen.height/8f),"Buy A Gold Mine\nUpgrade to $20M per click \n Costs $2B") && currentF>=2000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "20M";
 			currentF = currentF - 2000000000f;
@@ -1205,7 +1203,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 50000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*27f/8f,Screen.width,Screen.height/8f),"Traffick Humans\nUpgrade to $50M per click \n Costs $5B") && currentF>=5000000000)
+		if (GUI.Button(new Rect(0,Screen.height*27f/8f,Screen.width,Screen.height/8f),"Traffick Humans\nUpgrade to $50M per click \n Costs $5B") && currentF>=5000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "50M";
 			currentF = currentF - 5000000000f;
@@ -1215,7 +1213,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 100000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*28f/8f,Screen.width,Screen.height/8f),"Buy Car Factory\nUpgrade to $100M per click \n Costs $20B") && currentF>=20000000000)
+		if (GUI.Button(new Rect(0,Screen.height*28f/8f,Screen.width,Screen.height/8f),"Buy Car Factory\nUpgrade to $100M per click \n Costs $20B") && currentF>=20000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "100M";
 			currentF = currentF - 20000000000f;
@@ -1225,7 +1223,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 200000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*29f/8f,Screen.width,Screen.height/8f),"Buy Tech Factory\nUpgrade to $200M per click \n Costs $50B") && currentF>=50000000000)
+		if (GUI.Button(new Rect(0,Screen.height*29f/8f,Screen.width,Screen.height/8f),"Buy Tech Factory\nUpgrade to $200M per click \n Costs $50B") && currentF>=50000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "200M";
 			currentF = currentF - 50000000000f;
@@ -1235,7 +1233,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 500000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*30f/8f,Screen.width,Screen.height/8f),"Buy Defense Contract Company\nUpgrade to $500M per click \n Costs $100B") && currentF>=100000000000)
+		if (GUI.Button(new Rect(0,Screen.height*30f/8f,Screen.width,Screen.height/8f),"Buy Defense Contract Company\nUpgrade to $500M per click \n Costs $100B") && currentF>=100000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "500M";
 			currentF = currentF - 100000000000f;
@@ -1245,7 +1243,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 1000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*31f/8f,Screen.width,Screen.height/8f),"Buy Brothel\nUpgrade to $1B per click \n Costs $200B") && currentF>=200000000000)
+		if (GUI.Button(new Rect(0,Screen.height*31f/8f,Screen.width,Screen.height/8f),"Buy Brothel\nUpgrade to $1B per click \n Costs $200B") && currentF>=200000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "1B";
 			currentF = currentF - 200000000000f;
@@ -1255,7 +1253,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 2000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*32f/8f,Screen.width,Screen.height/8f),"Buy Clothing Company\nUpgrade to $2B per click \n Costs $500B") && currentF>=500000000000)
+		if (GUI.Button(new Rect(0,Screen.height*32f/8f,Screen.width,Screen.height/8f),"Buy Clothing Company\nUpgrade to $2B per click \n Costs $500B") && currentF>=500000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "2B";
 			currentF = currentF - 500000000000f;
@@ -1265,7 +1263,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 5000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*33f/8f,Screen.width,Screen.height/8f),"Buy Casino\nUpgrade to $5B per click \n Costs $1T") && currentF>=1000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*33f/8f,Screen.width,Screen.height/8f),"Buy Casino\nUpgrade to $5B per click \n Costs $1T") && currentF>=1000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "5B";
 			currentF = currentF - 1000000000000f;
@@ -1275,7 +1273,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 10000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*34f/8f,Screen.width,Screen.height/8f),"Buy A Startup Tech Company\nUpgrade to $10B per click \n Costs $2T") && currentF>=2000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*34f/8f,Screen.width,Screen.height/8f),"Buy A Startup Tech Company\nUpgrade to $10B per click \n Costs $2T") && currentF>=2000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "10B";
 			currentF = currentF - 2000000000000f;
@@ -1285,7 +1283,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 20000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*35f/8f,Screen.width,Screen.height/8f),"Buy Illegal Casino\nUpgrade to $20B per click \n Costs $5T") && currentF>=5000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*35f/8f,Screen.width,Screen.height/8f),"Buy Illegal Casino\nUpgrade to $20B per click \n Costs $5T") && currentF>=5000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "20B";
 			currentF = currentF - 5000000000000f;
@@ -1295,7 +1293,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 50000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*36f/8f,Screen.width,Screen.height/8f),"Buy Drug Cartel\nUpgrade to $50B per click \n Costs $20T") && currentF>=20000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*36f/8f,Screen.width,Screen.height/8f),"Buy Drug Cartel\nUpgrade to $50B per click \n Costs $20T") && currentF>=20000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "50B";
 			currentF = currentF - 20000000000000f;
@@ -1305,7 +1303,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 100000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*37f/8f,Screen.width,Screen.height/8f),"Buy Oil Company\nUpgrade to $100B per click \n Costs $50T") && currentF>=50000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*37f/8f,Screen.width,Screen.height/8f),"Buy Oil Company\nUpgrade to $100B per click \n Costs $50T") && currentF>=50000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "100B";
 			currentF = currentF - 50000000000000f;
@@ -1315,7 +1313,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 200000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*38f/8f,Screen.width,Screen.height/8f),"Buy Developed Tech Company\nUpgrade to $200B per click \n Costs $100T") && currentF>=100000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*38f/8f,Screen.width,Screen.height/8f),"Buy Developed Tech Company\nUpgrade to $200B per click \n Costs $100T") && currentF>=100000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "200B";
 			currentF = currentF - 100000000000000f;
@@ -1325,7 +1323,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 500000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*39f/8f,Screen.width,Screen.height/8f),"Buy Pharmaceutical Company\nUpgrade to $500B per click \n Costs $200T") && currentF>=200000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*39f/8f,Screen.width,Screen.height/8f),"Buy Pharmaceutical Company\nUpgrade to $500B per click \n Costs $200T") && currentF>=200000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "500B";
 			currentF = currentF - 200000000000000f;
@@ -1335,7 +1333,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 1000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*40f/8f,Screen.width,Screen.height/8f),"Buy Dell\nUpgrade to $1T per click \n Costs $500T") && currentF>=500000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*40f/8f,Screen.width,Screen.height/8f),"Buy Dell\nUpgrade to $1T per click \n Costs $500T") && currentF>=500000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "1T";
 			currentF = currentF - 500000000000000f;
@@ -1345,7 +1343,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 2000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*41f/8f,Screen.width,Screen.height/8f),"Buy A Phone Company\nUpgrade to $2T per click \n Costs $2 Quadrillion") && currentF>=2000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*41f/8f,Screen.width,Screen.height/8f),"Buy A Phone Company\nUpgrade to $2T per click \n Costs $2 Quadrillion") && currentF>=2000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "2T";
 			currentF = currentF - 2000000000000000f;
@@ -1355,7 +1353,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 5000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*42f/8f,Screen.width,Screen.height/8f),"Buy A Car Company\nUpgrade to $5T per click \n Costs $5 Quadrillion") && currentF>=5000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*42f/8f,Screen.width,Screen.height/8f),"Buy A Car Company\nUpgrade to $5T per click \n Costs $5 Quadrillion") && currentF>=5000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "5T";
 			currentF = currentF - 5000000000000000f;
@@ -1365,7 +1363,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 10000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*43f/8f,Screen.width,Screen.height/8f),"Buy Apple\nUpgrade to $10T per click \n Costs $10 Quadrillion") && currentF>=10000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*43f/8f,Screen.width,Screen.height/8f),"Buy Apple\nUpgrade to $10T per click \n Costs $10 Quadrillion") && currentF>=10000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "10T";
 			currentF = currentF - 10000000000000000f;
@@ -1375,7 +1373,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 20000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*44f/8f,Screen.width,Screen.height/8f),"Buy Microsoft\nUpgrade to $20T per click \n Costs $20 Quadrillion") && currentF>=20000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*44f/8f,Screen.width,Screen.height/8f),"Buy Microsoft\nUpgrade to $20T per click \n Costs $20 Quadrillion") && currentF>=20000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "20T";
 			currentF = currentF - 20000000000000000f;
@@ -1385,7 +1383,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 50000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*45f/8f,Screen.width,Screen.height/8f),"Buy A Third World Country\nUpgrade to $50T per click \n Costs $50 Quadrillion") && currentF>=50000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*45f/8f,Screen.width,Screen.height/8f),"Buy A Third World Country\nUpgrade to $50T per click \n Costs $50 Quadrillion") && currentF>=50000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "50T";
 			currentF = currentF - 50000000000000000f;
@@ -1395,7 +1393,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 100000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*46f/8f,Screen.width,Screen.height/8f),"Buy Google\nUpgrade to $100T per click \n Costs $200 Quadrillion") && currentF>=200000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*46f/8f,Screen.width,Screen.height/8f),"Buy Google\nUpgrade to $100T per click \n Costs $200 Quadrillion") && currentF>=200000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "100T";
 			currentF = currentF - 200000000000000000f;
@@ -1405,7 +1403,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 200000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*47f/8f,Screen.width,Screen.height/8f),"Buy A Developing Country\nUpgrade to $200T per click \n Costs $500 Quadrillion") && currentF>=500000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*47f/8f,Screen.width,Screen.height/8f),"Buy A Developing Country\nUpgrade to $200T per click \n Costs $500 Quadrillion") && currentF>=500000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "200T";
 			currentF = currentF - 500000000000000000f;
@@ -1415,7 +1413,7 @@ public class GUITest : MonoBehaviour {
 		if (currentValue >= 500000000000000)
 		{GUI.backgroundColor = Color.red;}
 		else {GUI.backgroundColor = Color.green;}
-		if (GUI.Button(new Rect(0,Screen.height*48f/8f,Screen.width,Screen.height/8f),"Buy An Industrialized Country\nUpgrade to $500T per click \n Costs $1 Quintillion") && currentF>=1000000000000000000)
+		if (GUI.Button(new Rect(0,Screen.height*48f/8f,Screen.width,Screen.height/8f),"Buy An Industrialized Country\nUpgrade to $500T per click \n Costs $1 Quintillion") && currentF>=1000000000000000000 && GUI.backgroundColor == Color.green)
 		{
 			level.guiText.text = "500T";
 			currentF = currentF - 1000000000000000000f;

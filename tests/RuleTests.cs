@@ -18,6 +18,10 @@ public class RuleTests : GameTest
 		Do("press Collect Empty Bottles");
 		Assert.Equal("0.10", Text("level"));
 		Assert.Equal("100", Text("total"));
+		Start("total=3000", "butt=100");
+		Do("press Increase Value Per Click", "wait 0.5", "drag 100", "press Work Construction");
+		Assert.Equal("100", Text("level"));
+		Assert.Equal("3000", Text("total"));
 	}
 
 	[Fact]
