@@ -4,7 +4,7 @@ public class GUITest : MonoBehaviour {
 
 	bool rateable;
 	float rateTimer;
-	float currentF;
+	double currentF;
 	public GameObject current;
 	public GUISkin MenuSkin;
 	int costAuto;
@@ -321,8 +321,8 @@ public class GUITest : MonoBehaviour {
 	/// </summary>
 	void smallerAreaWindow(int windowID){
 		// The balance is parsed from the money label every time the window is drawn. A label that
-		// is not a valid float makes float.Parse throw and stops this window from drawing.
-		float currentF = float.Parse(current.guiText.text);
+		// is not a valid number makes double.Parse throw and stops this window from drawing.
+		double currentF = double.Parse(current.guiText.text);
 		if (Application.platform == RuntimePlatform.Android)
 		{
 			if (Input.GetKey (KeyCode.Escape)){
@@ -532,7 +532,7 @@ public class GUITest : MonoBehaviour {
 	/// adds a fixed per-second amount to the "autoLevel" label.
 	/// </summary>
 	void autoWindow(int windowID){
-			float currentF = float.Parse(current.guiText.text);
+			double currentF = double.Parse(current.guiText.text);
 		if (Application.platform == RuntimePlatform.Android)
 		{
 			if (Input.GetKey (KeyCode.Escape)){
@@ -921,7 +921,7 @@ public class GUITest : MonoBehaviour {
 
 		// This updates the class field, not a local variable. Update reads the same field to
 		// decide when the rating prompt unlocks.
-		currentF = float.Parse(current.guiText.text);
+		currentF = double.Parse(current.guiText.text);
 		
 		// The content is 6.125 * height tall, which is 49 rows of height/8 (49 / 8 = 6.125). The
 		// rows run from 0/8 to 48/8.

@@ -14,10 +14,10 @@ public class autoLevel : MonoBehaviour {
 	
 	float adTimer = 0;
 	
-	float previousCash;
-	float currentCash;
+	double previousCash;
+	double currentCash;
 	
-	float rate;
+	double rate;
 	
 	
 	
@@ -30,7 +30,7 @@ public class autoLevel : MonoBehaviour {
 		total.guiText.text = PlayerPrefs.GetString("total", "0.00" );
 		
 		// Gives the first tick's rate a starting point from the saved total.
-		previousCash = float.Parse( PlayerPrefs.GetString("total", "0.00" ));
+		previousCash = double.Parse( PlayerPrefs.GetString("total", "0.00" ));
 		
 		
 		GameObject.Find("xrange").guiText.text = "" + PlayerPrefs.GetInt("xrange", 45);
@@ -81,7 +81,7 @@ public class autoLevel : MonoBehaviour {
 			
 			PlayerPrefs.SetString("total", total.guiText.text);
 			
-			currentCash = float.Parse( total.guiText.text );
+			currentCash = double.Parse( total.guiText.text );
 			
 			// The change since the last tick, so money from taps in that second counts too.
 			rate = currentCash - previousCash;
@@ -139,6 +139,6 @@ public class autoLevel : MonoBehaviour {
 
 	public void adFinished() {
 	//Multiply the amount of earned cash by 120%...
-		total.guiText.text = ( double.Parse(total.guiText.text) * (float)(1.2) ).ToString() ;
+		total.guiText.text = ( double.Parse(total.guiText.text) * 1.2 ).ToString() ;
 	}
 }

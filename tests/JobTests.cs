@@ -52,6 +52,9 @@ public class JobTests : GameTest
 		Assert.Equal("1.50", PlayerPrefs.GetString("total", ""));
 		Assert.Equal("Rate: $0.25/second", Text("RateText"));
 		Assert.Equal("$1.50", Text("TotalText"));
+		Start("total=12,345,678.90", "autoLevel=0.01");
+		Do("wait 2");
+		Assert.Equal("Rate: $0.01/second", Text("RateText"));
 	}
 
 	[Fact]
@@ -87,6 +90,9 @@ public class JobTests : GameTest
 		Assert.Equal(new[] { "35", "35" }, new[] { Text("xrange"), Text("yrange") });
 		Assert.Equal(35, PlayerPrefs.GetInt("yrange"));
 		Assert.Equal(98, Money("total"));
+		Start("total=12,345,678.90");
+		Do("press Limit Clicking Range", "wait 0.5", "press Decrease clicking area by 10%");
+		Assert.Equal("12345677.9", Text("total"));
 	}
 
 	[Fact]
@@ -170,6 +176,9 @@ public class JobTests : GameTest
 		Do("send autoLevel adButtonClicked");
 		Assert.Equal("rewarded ad watched\n", output.ToString());
 		Assert.Equal(120, Money("total"), 4);
+		Start("total=10,000,000.00");
+		Do("send autoLevel adButtonClicked", "wait 0.1");
+		Assert.Equal("$12,000,000.00", Text("TotalText"));
 	}
 
 	[Fact]
