@@ -43,6 +43,6 @@ namespace UnityEngine
 		public static bool operator !=(Color left, Color right) { return !(left == right); }
 		public override bool Equals(object other) { return other is Color && this == (Color)other; }
 		public override int GetHashCode() { return (r, g, b, a).GetHashCode(); }
-		public override string ToString() { return this == red ? "red" : this == green ? "green" : this == white ? "white" : "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
+		public override string ToString() { return this == red ? "red" : this == green ? "green" : "white"; }
 	}
 }
