@@ -267,7 +267,7 @@ public class GUITest : MonoBehaviour {
 		}
 	}
 	
-	Vector2 newVec = Vector2.zero;
+	Vector2 autoScrollPosition = Vector2.zero;
 	/// <summary>
 	/// The settings panel. Only "Restart Game" has an action here; the other rows are drawn but do
 	/// nothing in this class.
@@ -314,7 +314,7 @@ public class GUITest : MonoBehaviour {
 		}
 	}
 
-	Vector2 newVec2 = Vector2.zero;
+	Vector2 upgradeLevelScrollPosition = Vector2.zero;
 	/// <summary>
 	/// The shop for shrinking the click area. Each tier writes the same new x and y range to the
 	/// on-screen labels and to PlayerPrefs.
@@ -337,7 +337,7 @@ public class GUITest : MonoBehaviour {
 		GameObject yArea = GameObject.Find("yrange");
 		// The scroll content is 1.111 * height tall, which holds ten rows of height/9 (10/9 ≈
 		// 1.111). The view uses window22Rect, which is the panel rect returned by GUI.Window.
-		newVec3 = GUI.BeginScrollView(window22Rect, newVec3, new Rect(0f,0f,0.95f*Screen.width,1.111f*Screen.height));
+		smallerAreaScrollPosition = GUI.BeginScrollView(window22Rect, smallerAreaScrollPosition, new Rect(0f,0f,0.95f*Screen.width,1.111f*Screen.height));
 
 		// The button colour is used as the purchase gate. Green means the saved range is still
 		// larger than this tier's target on at least one axis, so buying would shrink it further.
@@ -526,7 +526,7 @@ public class GUITest : MonoBehaviour {
 	}
 
 
-	Vector2 newVec3 = Vector2.zero;
+	Vector2 smallerAreaScrollPosition = Vector2.zero;
 	/// <summary>
 	/// The passive income shop. Each investment is bought repeatedly, costs base * (owned + 1), and
 	/// adds a fixed per-second amount to the "autoLevel" label.
@@ -548,8 +548,8 @@ public class GUITest : MonoBehaviour {
 
 
 		// The content is 4.125 * height tall, which is 33 rows of height/8 (33 / 8 = 4.125). It
-		// scrolls with newVec, which is moved by touch drags while up3 is set.
-		newVec = GUI.BeginScrollView(window33Rect, newVec, new Rect(0f,0f,0.95f*Screen.width,4.125f*Screen.height));
+		// scrolls with autoScrollPosition, which is moved by touch drags while up3 is set.
+		autoScrollPosition = GUI.BeginScrollView(window33Rect, autoScrollPosition, new Rect(0f,0f,0.95f*Screen.width,4.125f*Screen.height));
 
 		// The PlayerPrefs key doubles as the count owned for this investment. The shown price
 		// comes from numberChanger with the same base and count, so the label and the charge
@@ -925,7 +925,7 @@ public class GUITest : MonoBehaviour {
 		
 		// The content is 6.125 * height tall, which is 49 rows of height/8 (49 / 8 = 6.125). The
 		// rows run from 0/8 to 48/8.
-		newVec2 = GUI.BeginScrollView(window11Rect, newVec2, new Rect(0f,0f,0.95f*Screen.width,6.125f*Screen.height));
+		upgradeLevelScrollPosition = GUI.BeginScrollView(window11Rect, upgradeLevelScrollPosition, new Rect(0f,0f,0.95f*Screen.width,6.125f*Screen.height));
 		
 		// The && operators short-circuit, but GUI.Button is the first operand, so it is always
 		// evaluated and drawn. The balance and colour gates only matter once it has been clicked.
@@ -1462,16 +1462,17 @@ public class GUITest : MonoBehaviour {
 			// content. Because the sign is positive, dragging up increases the scroll offset.
 			if (touch.phase == TouchPhase.Moved){
 				// Each flag is paired with the scroll vector that its window passes to
-				// BeginScrollView. up3 belongs to autoWindow (newVec), up1 to upgradeLevelWindow
-				// (newVec2), and up2 to smallerAreaWindow (newVec3).
+				// BeginScrollView. up3 belongs to autoWindow (autoScrollPosition), up1 to
+				// upgradeLevelWindow (upgradeLevelScrollPosition), and up2 to smallerAreaWindow
+				// (smallerAreaScrollPosition).
 				if (up3==true){
-					newVec.y += 4*touch.deltaPosition.y;
+					autoScrollPosition.y += 4*touch.deltaPosition.y;
 				}
 				if (up1==true){
-					newVec2.y += 4*touch.deltaPosition.y;
+					upgradeLevelScrollPosition.y += 4*touch.deltaPosition.y;
 				}
 				if (up2==true){
-					newVec3.y += 4*touch.deltaPosition.y;
+					smallerAreaScrollPosition.y += 4*touch.deltaPosition.y;
 				}
 			}
 		}
