@@ -1518,13 +1518,13 @@ public class GUITest : MonoBehaviour {
 		}
 		if (symbol == " Quadrillion")
 		{
-			number = number * (double)1000000000000000.00;
+			number = number * 1000000000000000.00;
 		}
 		// The thresholds are checked from largest to smallest. The first match wins, so a value of
 		// exactly 1000000 reads "1M" and not "1000K".
-		if (number >= (double)1000000000000000.00)
+		if (number >= 1000000000000000.00)
 		{
-			current = (number/(double)1000000000000000.00) + " Quadrillion";
+			current = (number/1000000000000000.00) + " Quadrillion";
 		}
 		else if (number >= 1000000000000)
 		{

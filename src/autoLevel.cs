@@ -121,13 +121,13 @@ public class autoLevel : MonoBehaviour {
 	
 	void show(){
 		
-		AdmobVNTIS_Interstitial ad = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+		AdmobVNTIS_Interstitial ad = GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
 		ad.showInterstitialImmediately();
 		
 	}
 	
 	void load(){
-		AdmobVNTIS_Interstitial ad = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+		AdmobVNTIS_Interstitial ad = GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
 		ad.prepareInterstitial();
 	
 	}

@@ -128,8 +128,8 @@ public class popup : MonoBehaviour {
 		LeanTween.scale ( circle , new Vector2(0,0), 0.0000001f );
 		
 		// Integer Random.Range excludes the maximum, so xrange 45 gives x from 0.05 to 0.94.
-		float randX = (float)Random.Range( 50-xrange, 50+xrange )/(float)100;
-		float randY = (float)Random.Range( 55-yrange, 55+yrange )/(float)100;
+		float randX = Random.Range( 50-xrange, 50+xrange )/100f;
+		float randY = Random.Range( 55-yrange, 55+yrange )/100f;
 		
 		Vector3 rand = new Vector3( randX , randY , 0 );
 		

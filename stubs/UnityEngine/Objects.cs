@@ -66,11 +66,6 @@ namespace UnityEngine
 			return (T)components.Find(c => c is T);
 		}
 
-		public Component GetComponent(string type)
-		{
-			return components.Find(c => c.GetType().Name == type);
-		}
-
 		// Calls the method of that name, public or private, on every component that has one, and
 		// says whether any had it.
 		public bool SendMessage(string methodName)
