@@ -891,7 +891,6 @@ public class GUITest : MonoBehaviour {
 		// The click value is read back from the "level" label. Values of 1000 and above are stored
 		// there with a K, M, B or T suffix, so the suffix is decoded before comparing. Example:
 		// "2K" becomes 2 * 1000 = 2000.
-		string content = level.guiText.text;
 		// Taking the last character assumes the label text is not empty. An empty string makes
 		// Substring throw here.
 		string sample = level.guiText.text.Substring(level.guiText.text.Length-1);

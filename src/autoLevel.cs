@@ -87,9 +87,8 @@ public class autoLevel : MonoBehaviour {
 			rate = currentCash - previousCash;
 			
 			
-			string rate2 = rate.ToString("c2");
 		
-			GameObject.Find("RateText").guiText.text = "Rate: "+rate2 + "/second";
+			GameObject.Find("RateText").guiText.text = "Rate: "+rate.ToString("c2") + "/second";
 			
 			previousCash = currentCash;
 		}
